@@ -87,7 +87,7 @@ namespace USB_2000_Utility
         /// </summary>
         /// <param name="pid">The PID_USB_xxx value of the USB_IO module.</param>
         /// <returns>The module name (USB-xxx) of the USB_IO module.</returns>
-        private String Get_USBID(Int32 pid)
+        internal static String Get_USBID(Int32 pid)
         {
             String xid = String.Empty;
 

@@ -31,6 +31,23 @@ namespace USB_2000_Utility
     #endregion
 
     /// <summary>
+    /// Win32 constants.
+    /// </summary>
+    public class Win32API
+    {
+        /// <summary>
+        /// Window messages.
+        /// </summary>
+        public enum WindowsMsg
+        {
+            /// <summary>
+            /// A device was plugged, removed or otherwise changed.
+            /// </summary>
+            WM_DEVICECHANGE = 0x0219,
+        }
+    }
+
+    /// <summary>
     /// One-byte type codes used as keys in ICPDAS_TypeCodeString. Only some codes have members
     /// here; the rest are added there as raw numbers.
     /// </summary>
