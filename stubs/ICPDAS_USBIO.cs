@@ -85,8 +85,6 @@ namespace ICPDAS
             {
                 throw new IOException("No module with device ID " + DID + " and board ID " + BID + " is plugged.");
             }
-            m_usDID = DID;
-            m_byBID = BID;
             m_byTypeCodes = module.m_byTypeCodes;
             m_dValues = module.m_dValues;
             m_bOpen = true;
